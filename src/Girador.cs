@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class Girador : MonoBehaviour
+{
+	public float velocidade;
+	
+	public Girador()
+	{
+		velocidade = 90;
+	}
+	
+	public virtual void Update()
+	{
+		float rot_y;
+		// Turns 90 degrees per second whatever the frame rate; at 60 fps that is 1.5 degrees per
+		// frame.
+		rot_y = (transform.eulerAngles.y + (velocidade * Time.deltaTime));
+		Vector3 angulos;
+		angulos = transform.eulerAngles;
+		angulos.y = rot_y;
+		transform.eulerAngles = angulos;
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
