@@ -62,16 +62,11 @@ public class moveFisica : MonoBehaviour
 				carregando_obj.rigidbody.velocity = Vector3.zero;
 				carregando_obj.rigidbody.angularVelocity = Vector3.zero;
 			}
-			// carregando is cleared in both branches, so carrying lasts until the next collision
-			// with "Bola" sets it again.
+			// Carrying lasts until the middle button lets the object go with a push.
 			if (Input.GetMouseButtonDown(2)) 
 			{
 				carregando = false;
 				carregando_obj.rigidbody.AddRelativeForce(new Vector3(0, 400, 400));
-			}
-			else
-			{
-				carregando = false;
 			}
 		}
 		GameObject atirado;
@@ -136,16 +131,15 @@ public class moveFisica : MonoBehaviour
 		{
 			desligando = true;
 		}
-		// desligando is cleared in the same step, so each press of k dims the sun by only 0.5
-		// times the step time, never below 0.
+		// One press of k dims the sun by 0.5 a second until it reaches 0.
 		if (desligando) 
 		{
 			sol.intensity = (sol.intensity - (0.5f * Time.deltaTime));
 			if ((sol.intensity <= 0)) 
 			{
 				sol.intensity = 0;
+				desligando = false;
 			}
-			desligando = false;
 		}
 		// l toggles the flashlight on and off.
 		if (Input.GetKeyDown("l")) 
