@@ -163,6 +163,32 @@ public class JogosTestes
 	}
 
 	[Fact]
+	public void J14_PlayerCarregaABolaAteOBotaoDoMeio()
+	{
+		Rodar("CollisionEnter:player:Bola\n*20 Vertical=1 Mouse_X=0.1\n*2");
+		Assert.True(Componente<moveFisica>("player").carregando);
+		Assert.Equal(Posicao("PosAux"), Posicao("Bola"));
+		Assert.Equal(GameObject.Find("player").transform.eulerAngles.ToString(), GameObject.Find("Bola").transform.eulerAngles.ToString());
+		Assert.Equal(Vector3.zero.ToString(), Componente<Rigidbody>("Bola").velocity.ToString());
+		Exemplo.Executar(new StringReader("mouse2"));
+		Assert.False(Componente<moveFisica>("player").carregando);
+		Assert.Equal((GameObject.Find("player").transform.rotation * new Vector3(0, 8, 8)).ToString(), Componente<Rigidbody>("Bola").velocity.ToString());
+	}
+
+	[Fact]
+	public void J15_KApagaOSolEmDoisSegundosELAlternaALanterna()
+	{
+		Rodar("k\n*98");
+		Assert.Equal(0.01f, Componente<Light>("Sol").intensity, 3);
+		Exemplo.Executar(new StringReader("*50"));
+		Assert.Equal(0, Componente<Light>("Sol").intensity);
+		Exemplo.Executar(new StringReader("l"));
+		Assert.False(Componente<Light>("Lanterna").enabled);
+		Exemplo.Executar(new StringReader("\nl"));
+		Assert.True(Componente<Light>("Lanterna").enabled);
+	}
+
+	[Fact]
 	public void J16_SalaPintaOSolEPortalTransporta()
 	{
 		string registro = Registro(() => Rodar("TriggerEnter:player:Sala\n*8 TriggerStay:player:Sala\nTriggerExit:player:Sala\nCollisionExit:player:Bola"));
