@@ -63,6 +63,7 @@ namespace UnityEngine
 		public static void NewScene()
 		{
 			scene.Clear();
+			// Two empty frames of input, so that no key counts as held before the first frame.
 			Input.SetFrame(new string[0], new Dictionary<string, float>());
 			Input.SetFrame(new string[0], new Dictionary<string, float>());
 		}
