@@ -27,8 +27,9 @@ public class PlayerController : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		// The reset point is captured once, at start.
+		// The reset point and turn are captured once, at start.
 		pos_inicial = transform.position;
+		rot_inicial = transform.rotation;
 	}
 	
 	public virtual void Update()

@@ -61,5 +61,9 @@ public class RegrasTestes
 		Rodar("*10 Horizontal=1 Vertical=1 Mouse_X=1\nreturn");
 		Assert.Equal("(0.00, 1.00, 10.00)", Posicao("voador"));
 		Assert.Equal("(0.00, 0.00, 0.00)", GameObject.Find("voador").transform.eulerAngles.ToString());
+		Exemplo.MontarCena();
+		GameObject.Find("voador").transform.eulerAngles = new Vector3(0, 45, 0);
+		Exemplo.Executar(new StringReader("*10 Mouse_X=1\nreturn"));
+		Assert.Equal("(0.00, 45.00, 0.00)", GameObject.Find("voador").transform.eulerAngles.ToString());
 	}
 }
