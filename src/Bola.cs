@@ -31,7 +31,7 @@ public class Bola : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider colisao)
 	{
 		string nome_obj = colisao.gameObject.name;
-		Debug.Log((("Bola entrou: " as String) + nome_obj));
+		Debug.Log("Bola entrou: " + nome_obj);
 		// The name must match exactly; renamed or instantiated copies such as "Sala(Clone)" are
 		// ignored.
 		if ((nome_obj == "Sala")) 

@@ -18,7 +18,7 @@ public class Robo1 : MonoBehaviour
 	public virtual void Start()
 	{
 		// Looked up once by the exact name "player"; the player must exist when this robot starts.
-		player = (GameObject.Find("player") as GameObject);
+		player = GameObject.Find("player");
 	}
 	
 	public virtual void Update()

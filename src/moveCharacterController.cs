@@ -60,7 +60,7 @@ public class moveCharacterController : MonoBehaviour
 		}
 		if (Input.GetMouseButtonDown(1)) 
 		{
-			novo_obj = (GameObject.CreatePrimitive(PrimitiveType.Sphere) as GameObject);
+			novo_obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 			novo_obj.transform.position = transform.position;
 			float z;
 			Vector3 posicao;
@@ -86,7 +86,7 @@ public class moveCharacterController : MonoBehaviour
 	{
 		string nome_obj;
 		nome_obj = colisao.gameObject.name;
-		Debug.Log((("Bateu: " as String) + nome_obj));
+		Debug.Log("Bateu: " + nome_obj);
 		if ((nome_obj == "Bonus")) 
 		{
 			// Each "Bonus" touched is worth 10 points and is removed, so it cannot be counted

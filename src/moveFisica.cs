@@ -83,7 +83,7 @@ public class moveFisica : MonoBehaviour
 		GameObject obj;
 		if (Input.GetMouseButtonDown(1)) 
 		{
-			obj = (GameObject.CreatePrimitive(PrimitiveType.Sphere) as GameObject);
+			obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 			obj.transform.position = transform.position;
 			float z;
 			Vector3 posicao;
@@ -107,7 +107,7 @@ public class moveFisica : MonoBehaviour
 		// on their own.
 		if (Input.GetMouseButtonDown(0)) 
 		{
-			obj = (GameObject.CreatePrimitive(PrimitiveType.Sphere) as GameObject);
+			obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 			obj.transform.position = transform.position;
 			float z_1;
 			Vector3 posicao_1;
@@ -171,7 +171,7 @@ public class moveFisica : MonoBehaviour
 	{
 		string nome_obj;
 		nome_obj = colisao.gameObject.name;
-		Debug.Log((("Bateu: " as String) + nome_obj));
+		Debug.Log("Bateu: " + nome_obj);
 		// Touching "Bola" starts carrying that object.
 		if ((nome_obj == "Bola")) 
 		{
@@ -202,14 +202,14 @@ public class moveFisica : MonoBehaviour
 	{
 		string nome_obj;
 		nome_obj = colisao.gameObject.name;
-		Debug.Log((("Saiu de colisão:  " as String) + nome_obj));
+		Debug.Log("Saiu de colisão:  " + nome_obj);
 	}
 	
 	public virtual void OnTriggerEnter(Collider colisao)
 	{
 		string nome_obj;
 		nome_obj = colisao.gameObject.name;
-		Debug.Log((("Entrou em Trigeer: " as String) + nome_obj));
+		Debug.Log("Entrou em Trigeer: " + nome_obj);
 		if ((nome_obj == "Sala")) 
 		{
 			// Entering "Sala" tints the sun with cor_verde.
@@ -230,7 +230,7 @@ public class moveFisica : MonoBehaviour
 	{
 		string nome_obj;
 		nome_obj = colisao.gameObject.name;
-		Debug.Log((("Estou em Trigeer: " as String) + nome_obj));
+		Debug.Log("Estou em Trigeer: " + nome_obj);
 		if ((nome_obj == "Sala")) 
 		{
 			// Inside "Sala" the player is pushed upward each step until vertical speed reaches 5.
@@ -245,7 +245,7 @@ public class moveFisica : MonoBehaviour
 	{
 		string nome_obj;
 		nome_obj = colisao.gameObject.name;
-		Debug.Log((("Saiu em Trigeer: " as String) + nome_obj));
+		Debug.Log("Saiu em Trigeer: " + nome_obj);
 	}
 	
 	public virtual void Main()
