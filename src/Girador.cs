@@ -13,13 +13,11 @@ public class Girador : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		float rot_y;
 		// Turns 90 degrees per second whatever the frame rate; at 60 fps that is 1.5 degrees per
 		// frame.
-		rot_y = (transform.eulerAngles.y + (velocidade * Time.deltaTime));
 		Vector3 angulos;
 		angulos = transform.eulerAngles;
-		angulos.y = rot_y;
+		angulos.y += velocidade * Time.deltaTime;
 		transform.eulerAngles = angulos;
 	}
 	

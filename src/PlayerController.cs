@@ -70,30 +70,24 @@ public class PlayerController : MonoBehaviour
 		// x and z are overwritten each frame, while y keeps its value until r or f sets it again.
 		forca.x = (Input.GetAxis("Horizontal") * velocidade);
 		forca.z = (Input.GetAxis("Vertical") * velocidade);
-		float rot_y;
 		// Mouse turning is scaled by frame time, at 90 degrees per second per unit of axis input.
-		rot_y = (transform.eulerAngles.y + ((Input.GetAxis("Mouse X") * velocidade_rotacao) * Time.deltaTime));
 		Vector3 angulos;
 		angulos = transform.eulerAngles;
-		angulos.y = rot_y;
+		angulos.y += Input.GetAxis("Mouse X") * velocidade_rotacao * Time.deltaTime;
 		transform.eulerAngles = angulos;
 		if (Input.GetKey("e")) 
 		{
-			float rot_y_1;
 			Vector3 angulos_1;
 			// e and q add a fixed 90 degrees per second on top of mouse turning.
-			rot_y_1 = (transform.eulerAngles.y + (90 * Time.deltaTime));
 			angulos_1 = transform.eulerAngles;
-			angulos_1.y = rot_y_1;
+			angulos_1.y += 90 * Time.deltaTime;
 			transform.eulerAngles = angulos_1;
 		}
 		if (Input.GetKey("q")) 
 		{
-			float rot_y_2;
 			Vector3 angulos_2;
-			rot_y_2 = (transform.eulerAngles.y - (90 * Time.deltaTime));
 			angulos_2 = transform.eulerAngles;
-			angulos_2.y = rot_y_2;
+			angulos_2.y -= 90 * Time.deltaTime;
 			transform.eulerAngles = angulos_2;
 		}
 		// Scaled by frame time so the speed of 20 is in units per second, applied in local space.

@@ -40,13 +40,11 @@ public class moveCharacterController : MonoBehaviour
 		// Gravity is a fixed -9 units per call and is not scaled by frame time.
 		forca.y = gravidade;
 		cc.Move(forca);
-		float rot_y;
 		// Mouse turning is not scaled by frame time: one unit of axis input turns 90 degrees in
 		// that frame.
-		rot_y = (transform.eulerAngles.y + (Input.GetAxis("Mouse X") * forca_rotacao));
 		Vector3 angulos;
 		angulos = transform.eulerAngles;
-		angulos.y = rot_y;
+		angulos.y += Input.GetAxis("Mouse X") * forca_rotacao;
 		transform.eulerAngles = angulos;
 		if (Input.GetKeyDown("space")) 
 		{
@@ -62,12 +60,10 @@ public class moveCharacterController : MonoBehaviour
 		{
 			novo_obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 			novo_obj.transform.position = transform.position;
-			float z;
 			Vector3 posicao;
 			// The offset of 2 is along world z, not along the player's facing.
-			z = (novo_obj.transform.position.z + 2);
 			posicao = novo_obj.transform.position;
-			posicao.z = z;
+			posicao.z += 2;
 			novo_obj.transform.position = posicao;
 			novo_obj.transform.rotation = transform.rotation;
 			novo_obj.name = "Novo";

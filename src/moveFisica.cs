@@ -85,11 +85,9 @@ public class moveFisica : MonoBehaviour
 		{
 			obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 			obj.transform.position = transform.position;
-			float z;
 			Vector3 posicao;
-			z = (obj.transform.position.z + 2);
 			posicao = obj.transform.position;
-			posicao.z = z;
+			posicao.z += 2;
 			obj.transform.position = posicao;
 			obj.transform.rotation = transform.rotation;
 			obj.name = "Novo";
@@ -109,11 +107,9 @@ public class moveFisica : MonoBehaviour
 		{
 			obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
 			obj.transform.position = transform.position;
-			float z_1;
 			Vector3 posicao_1;
-			z_1 = (obj.transform.position.z + 2);
 			posicao_1 = obj.transform.position;
-			posicao_1.z = z_1;
+			posicao_1.z += 2;
 			obj.transform.position = posicao_1;
 			obj.transform.rotation = transform.rotation;
 			obj.name = "Novo";
@@ -156,11 +152,9 @@ public class moveFisica : MonoBehaviour
 		velocidade_atual = rigidbody.velocity.magnitude;
 		forca.x = (Input.GetAxis("Horizontal") * forca_basica);
 		forca.z = (Input.GetAxis("Vertical") * forca_basica);
-		float rot_y;
-		rot_y = (transform.eulerAngles.y + (Input.GetAxis("Mouse X") * forca_rotacao));
 		Vector3 angulos;
 		angulos = transform.eulerAngles;
-		angulos.y = rot_y;
+		angulos.y += Input.GetAxis("Mouse X") * forca_rotacao;
 		transform.eulerAngles = angulos;
 		// The movement force is in local space, up to 50 on each axis, so it follows the
 		// mouse-driven heading.
