@@ -78,16 +78,16 @@ public class PlayerController : MonoBehaviour
 		if (Input.GetKey("e")) 
 		{
 			Vector3 angulos_1;
-			// e and q add a fixed 90 degrees per second on top of mouse turning.
+			// e and q add velocidade_rotacao degrees per second on top of mouse turning.
 			angulos_1 = transform.eulerAngles;
-			angulos_1.y += 90 * Time.deltaTime;
+			angulos_1.y += velocidade_rotacao * Time.deltaTime;
 			transform.eulerAngles = angulos_1;
 		}
 		if (Input.GetKey("q")) 
 		{
 			Vector3 angulos_2;
 			angulos_2 = transform.eulerAngles;
-			angulos_2.y -= 90 * Time.deltaTime;
+			angulos_2.y -= velocidade_rotacao * Time.deltaTime;
 			transform.eulerAngles = angulos_2;
 		}
 		// Scaled by frame time so the speed of 20 is in units per second, applied in local space.
