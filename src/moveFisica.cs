@@ -188,8 +188,6 @@ public class moveFisica : MonoBehaviour
 	
 	public virtual void OnCollisionStay(Collision colisao)
 	{
-		string nome_obj;
-		nome_obj = colisao.gameObject.name;
 	}
 	
 	public virtual void OnCollisionExit(Collision colisao)
