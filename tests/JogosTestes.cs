@@ -7,7 +7,7 @@ using Xunit;
 // The stand-in engine keeps one scene for the process, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each job of design.md, fed a few lines through the example's own scene and line reading.
+// Each job of the scripts, fed a few lines through the example's own scene and line reading.
 public class JogosTestes
 {
 	internal static void Rodar(string linhas)
@@ -44,7 +44,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J1_BalaSaiNaPrimeiraColisao()
+	public void BalaSaiNaPrimeiraColisao()
 	{
 		Rodar("mouse1\n");
 		Assert.Single(PlayerLoop.scene, g => g.GetComponent(typeof(Bala)));
@@ -53,7 +53,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J2_BolaNaSalaMudaDeMaterialESai3sDepois()
+	public void BolaNaSalaMudaDeMaterialESai3sDepois()
 	{
 		Rodar("TriggerEnter:Bola:Sala\n*148");
 		Assert.Equal("Novo", Componente<Renderer>("Bola").material.name);
@@ -62,14 +62,14 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J3_GiradorGira90GrausPorSegundo()
+	public void GiradorGira90GrausPorSegundo()
 	{
 		Rodar("*50");
 		Assert.Equal("(0.00, 90.00, 0.00)", GameObject.Find("Girador").transform.eulerAngles.ToString());
 	}
 
 	[Fact]
-	public void J4_VoadorTrocaMaterialEVisibilidade()
+	public void VoadorTrocaMaterialEVisibilidade()
 	{
 		Rodar("1");
 		Assert.Equal("Vermelho", Componente<Renderer>("voador").material.name);
@@ -81,7 +81,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J5_VoadorVoaSobeDesceEGira()
+	public void VoadorVoaSobeDesceEGira()
 	{
 		Rodar("*50 Horizontal=1 Vertical=0.5\n*10 r\n*10 f\n*50 Mouse_X=1\n*50 e\n*25 q");
 		Assert.Equal("(20.00, 0.99, 20.00)", Posicao("voador"));
@@ -89,14 +89,14 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J6_Robo0Patrulha2PorSegundo()
+	public void Robo0Patrulha2PorSegundo()
 	{
 		Rodar("*100");
 		Assert.Equal("(4.00, 0.00, -20.00)", Posicao("Robo0"));
 	}
 
 	[Fact]
-	public void J7_Robo1EncaraOPlayerEAvanca()
+	public void Robo1EncaraOPlayerEAvanca()
 	{
 		Rodar("*100");
 		Assert.Equal("player", Componente<Robo1>("Robo1").player.name);
@@ -105,7 +105,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J8_GeradorCriaRoboQuePersegueOPlayer()
+	public void GeradorCriaRoboQuePersegueOPlayer()
 	{
 		Rodar("*1000");
 		GameObject robo = GameObject.Find("Robo(Clone)");
@@ -116,7 +116,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J9_BonecoAndaCaiGiraPulaEAvanca()
+	public void BonecoAndaCaiGiraPulaEAvanca()
 	{
 		Rodar("*50 Horizontal=1\nMouse_X=1\nspace\n\ne");
 		Assert.Equal("(22.00, -483.00, -10.00)", Posicao("boneco"));
@@ -124,7 +124,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J10_BonecoAtiraEsferaComBala()
+	public void BonecoAtiraEsferaComBala()
 	{
 		Rodar("Mouse_X=1\nmouse1");
 		GameObject tiro = PlayerLoop.scene.Single(g => g.GetComponent(typeof(Bala)));
@@ -135,7 +135,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J11_BonusDaoPontosEBombaEmpurra()
+	public void BonusDaoPontosEBombaEmpurra()
 	{
 		Rodar("CollisionEnter:boneco:Bonus\nCollisionEnter:player:Bonus\nCollisionEnter:player:Bonus\nCollisionEnter:player:Bomba");
 		Assert.Equal(10, Componente<moveCharacterController>("boneco").pontos);
@@ -146,7 +146,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J12_PlayerEmpurradoGiradoELevantado()
+	public void PlayerEmpurradoGiradoELevantado()
 	{
 		Rodar("Vertical=1\nMouse_X=1\nHorizontal=-0.5\nspace");
 		Assert.Equal("(0.00, 0.00, 1.50)", Componente<Rigidbody>("player").velocity.ToString());
@@ -154,7 +154,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J13_PlayerAtiraEsferasELancaCaixa()
+	public void PlayerAtiraEsferasELancaCaixa()
 	{
 		Rodar("mouse0\n\nmouse1\n\nmouse1\n\nmouse2");
 		Assert.Equal(2, PlayerLoop.scene.Count(g => g.name == "Novo" && g.renderer.material && g.renderer.material.name == "Novo"));
@@ -163,7 +163,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J14_PlayerCarregaABolaAteOBotaoDoMeio()
+	public void PlayerCarregaABolaAteOBotaoDoMeio()
 	{
 		Rodar("CollisionEnter:player:Bola\n*20 Vertical=1 Mouse_X=0.1\n*2");
 		Assert.True(Componente<moveFisica>("player").carregando);
@@ -176,7 +176,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J15_KApagaOSolEmDoisSegundosELAlternaALanterna()
+	public void KApagaOSolEmDoisSegundosELAlternaALanterna()
 	{
 		Rodar("k\n*98");
 		Assert.Equal(0.01f, Componente<Light>("Sol").intensity, 3);
@@ -189,7 +189,7 @@ public class JogosTestes
 	}
 
 	[Fact]
-	public void J16_SalaPintaOSolEPortalTransporta()
+	public void SalaPintaOSolEPortalTransporta()
 	{
 		string registro = Registro(() => Rodar("TriggerEnter:player:Sala\n*8 TriggerStay:player:Sala\nTriggerExit:player:Sala\nCollisionExit:player:Bola"));
 		Assert.Equal("RGBA(0.00, 1.00, 0.00, 1.00)", Componente<Light>("Sol").color.ToString());
